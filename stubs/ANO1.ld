@@ -1,0 +1,1 @@
+"_ANOPMSI_1@24" = ANOPMSI_1;
