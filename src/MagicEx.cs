@@ -210,7 +210,6 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC2015
         private static string GetInitDllErrMsg(int CodeRet)
         {
             string MsgCodeRet;
-            string MsgContexte;
             try
             {
                 MsgCodeRet = string.Empty;
@@ -221,8 +220,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC2015
                     case 3: MsgCodeRet = LocalizedStrings.x18ZyIKtY(124); break;
                     default: MsgCodeRet = LocalizedStrings.x18ZyIKtY(154); break;
                 }
-                MsgContexte = string.Format(LocalizedStrings.x18ZyIKtY(192), MsgCodeRet);
-                return MsgContexte;
+                return string.Format(LocalizedStrings.x18ZyIKtY(192), MsgCodeRet);
             }
             catch
             {
@@ -292,15 +290,13 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC2015
         /// </summary>
         public static string ComputeCrc32Hex(string DataToSign)
         {
-            string MagicSignature;
             try
             {
                 // Init runs on every call, before Crc32 uses its table.
                 CRC32.Init();
                 // The 4 result bytes are read as an Int32 in machine byte order, so the hex digits
                 // depend on that order. A negative value formats as its two's-complement hex.
-                MagicSignature = BitConverter.ToInt32(CRC32.Crc32(DataToSign), 0).ToString(LocalizedStrings.x18ZyIKtY(246)).PadLeft(8, '0');
-                return MagicSignature;
+                return BitConverter.ToInt32(CRC32.Crc32(DataToSign), 0).ToString(LocalizedStrings.x18ZyIKtY(246)).PadLeft(8, '0');
             }
             catch 
             {
