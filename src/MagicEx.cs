@@ -253,7 +253,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC2015
             }
             finally
             {
-                if (Ptr != System.IntPtr.Zero) { Marshal.FreeHGlobal(Ptr); }
+                if (Ptr != IntPtr.Zero) { Marshal.FreeHGlobal(Ptr); }
             }
         }
         /// <summary>
@@ -277,7 +277,7 @@ namespace QUATEVIA.API.PP.COMMUN.MAGIC2015
             }
             finally
             {
-                if (Ptr != System.IntPtr.Zero) { Marshal.FreeHGlobal(Ptr); }
+                if (Ptr != IntPtr.Zero) { Marshal.FreeHGlobal(Ptr); }
             }
         }
 
